@@ -19,6 +19,7 @@ namespace MyXLLAddin1
       public static Dictionary<string, double> kurse;
 
       public static string date;
+      public static string ratesUrl = Environment.GetEnvironmentVariable("RATES_URL") ?? "http://currency-rates.example/bin/cexch/rates.csv";
       public XLLModule()
       {
         // This call is required by the Class Designer.
@@ -89,7 +90,7 @@ namespace MyXLLAddin1
           if (kurse == null)
           {
             // load rates from server
-            string rates_csv = zenriRia.openurl("http://currency-rates.example/bin/cexch/rates.csv");
+            string rates_csv = zenriRia.openurl(ratesUrl);
             kurse = new Dictionary<string, double>();
             foreach(string line in rates_csv.Split('\n')) // separate the file rates.csv
             {
@@ -142,7 +143,7 @@ namespace MyXLLAddin1
       private void XLLModule_OnInitialize(object sender, EventArgs e)
       {
         // load rates from server
-        string rates_csv = zenriRia.openurl("http://currency-rates.example/bin/cexch/rates.csv");
+        string rates_csv = zenriRia.openurl(ratesUrl);
         kurse = new Dictionary<string, double>();
         foreach (string line in rates_csv.Split('\n')) // separate the file rates.csv line by line
         {
