@@ -20,6 +20,7 @@ namespace MyXLLAddin1 {
                 StreamReader sr = new StreamReader(webRes.GetResponseStream());
                 string global_str;
                 global_str = sr.ReadToEnd();
+                sr.Close();
                 return global_str;
             } catch (Exception) {
                 return "";
