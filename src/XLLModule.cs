@@ -75,7 +75,7 @@ namespace MyXLLAddin1
         public static string WDate()
         {
           DateTime rateDate = new DateTime(int.Parse(date.Split('-')[0]), int.Parse(date.Split('-')[1]), int.Parse(date.Split('-')[2]), 15, 0, 0);
-          return rateDate.ToString().Split(' ')[0];
+          return rateDate.ToString("dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture);
         }
       
         /// <summary>
