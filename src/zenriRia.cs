@@ -23,7 +23,7 @@ namespace MyXLLAddin1 {
                 sr.Close();
                 return global_str;
             } catch (Exception) {
-                return "";
+                throw;
             }
         }
     }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Net;
 using System.Threading;
 using AddinExpress.MSO;
 using MyXLLAddin1;
@@ -87,9 +88,20 @@ public class XLLModuleTests
         Assert.Throws<KeyNotFoundException>(() => XLLModule.XLLContainer.CurExc(100, "EUR", "XYZ"));
     }
 
+    // The load fails with the server's error and leaves no rates, so WR fetches them again and fails the same way.
     [Fact]
-    public void OpenurlGivesAnEmptyStringWhenNothingAnswers()
+    public void LoadingAndWRFailWithTheServersErrorWhenNothingAnswers()
     {
-        Assert.Equal("", zenriRia.openurl("http://127.0.0.1:1/rates.csv"));
+        string url = XLLModule.ratesUrl;
+        XLLModule.ratesUrl = "http://127.0.0.1:1/rates.csv";
+        try
+        {
+            Assert.Throws<WebException>(() => Load());
+            Assert.Throws<WebException>(() => XLLModule.XLLContainer.CurExc(100, "EUR", "USD"));
+        }
+        finally
+        {
+            XLLModule.ratesUrl = url;
+        }
     }
 }

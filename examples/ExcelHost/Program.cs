@@ -15,7 +15,15 @@ class Program
         foreach (Type type in ADXXLLModule.RegisteredModules)
         {
             var module = (ADXXLLModule)Activator.CreateInstance(type);
-            module.Initialize();
+            try
+            {
+                module.Initialize();
+            }
+            catch (Exception e)
+            {
+                // Excel reports an add-in that fails to load and goes on.
+                Console.Error.WriteLine(e.Message);
+            }
             var categories = module.GetContainer().Components.OfType<ADXExcelFunctionCategory>();
             if (args.Length == 0)
             {
