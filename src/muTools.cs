@@ -6,7 +6,7 @@ namespace MyXLLAddin1
 {
     class muTools
     {
-        public static string myPath = System.Reflection.Assembly.GetExecutingAssembly().CodeBase.Replace("file:///", "").Replace("/", "\\");
+        public static string myPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().CodeBase.Replace("file:///", "").Replace("/", "\\")) + "\\";
         public static string readFile(string filn) {
             try {
                 StreamReader sr = new StreamReader(myPath + filn.Replace("/", "\\"));
