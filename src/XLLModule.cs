@@ -90,7 +90,7 @@ namespace MyXLLAddin1
           if (kurse == null)
           {
             // load rates from server
-            string rates_csv = zenriRia.openurl(ratesUrl);
+            string rates_csv = WebTools.openurl(ratesUrl);
             kurse = new Dictionary<string, double>();
             foreach(string line in rates_csv.Split('\n')) // separate the file rates.csv
             {
@@ -143,7 +143,7 @@ namespace MyXLLAddin1
       private void XLLModule_OnInitialize(object sender, EventArgs e)
       {
         // load rates from server
-        string rates_csv = zenriRia.openurl(ratesUrl);
+        string rates_csv = WebTools.openurl(ratesUrl);
         kurse = new Dictionary<string, double>();
         foreach (string line in rates_csv.Split('\n')) // separate the file rates.csv line by line
         {

@@ -3,7 +3,7 @@ using System.Net;
 using System.IO;
 
 namespace MyXLLAddin1 {
-    class zenriRia {
+    class WebTools {
         /// <summary>
         /// opens a URL in a string
         /// ---
