@@ -18,10 +18,10 @@ namespace MyXLLAddin1 {
                 "Mozilla/4.0 (compatible; MSIE 7.0; Windows NT 6.0; Trident/4.0)";
                 HttpWebResponse webRes = (HttpWebResponse)httpReq.GetResponse();
                 StreamReader sr = new StreamReader(webRes.GetResponseStream());
-                string global_str;
-                global_str = sr.ReadToEnd();
+                string content;
+                content = sr.ReadToEnd();
                 sr.Close();
-                return global_str;
+                return content;
             } catch (Exception) {
                 throw;
             }

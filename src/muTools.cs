@@ -10,9 +10,9 @@ namespace MyXLLAddin1
         public static string readFile(string filn) {
             try {
                 StreamReader sr = new StreamReader(myPath + filn.Replace("/", "\\"));
-                String global_str = sr.ReadToEnd();
+                String content = sr.ReadToEnd();
                 sr.Close();
-                return global_str;
+                return content;
             } catch (Exception) {
                 return null;
             }
