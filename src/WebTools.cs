@@ -11,15 +11,13 @@ namespace MyXLLAddin1 {
         /// </summary>
         public static string openurl(string url) {
             try {
-                HttpWebRequest httpReq;
-                httpReq = (HttpWebRequest)WebRequest.Create(url);
+                HttpWebRequest httpReq = (HttpWebRequest)WebRequest.Create(url);
                 httpReq.Timeout = 2000;
                 httpReq.UserAgent =
                 "Mozilla/4.0 (compatible; MSIE 7.0; Windows NT 6.0; Trident/4.0)";
-                HttpWebResponse webRes = (HttpWebResponse)httpReq.GetResponse();
+                WebResponse webRes = httpReq.GetResponse();
                 StreamReader sr = new StreamReader(webRes.GetResponseStream());
-                string content;
-                content = sr.ReadToEnd();
+                string content = sr.ReadToEnd();
                 sr.Close();
                 return content;
             } catch (Exception) {

@@ -129,13 +129,9 @@ namespace MyXLLAddin1
           {
             tokurs = kurse[to];
           }
-          double change_faktor;
-          change_faktor = 1 / fromkurs * tokurs;
-          double change_result;
+          double change_faktor = 1 / fromkurs * tokurs;
 
-          change_result = Math.Round((change_faktor * amount), 2);
-
-          return change_result;
+          return Math.Round(change_faktor * amount, 2);
         }
       }
 		  #endregion
